@@ -1,0 +1,28 @@
+using System;
+
+namespace Brarovo.Front.Api.RemotingHelpers
+{
+  internal abstract class DisconnectableMarshalByRefObject :
+    MarshalByRefObject,
+    IDisposable
+  {
+    internal static Func<MarshalByRefObject, bool> Disconnect;
+
+    private int disposed;
+    private const int IsNotDisposed = 0;
+    private const int IsDisposed = 1;
+
+    public override object InitializeLifetimeService()
+    {
+      return null;
+    }
+
+    public void Dispose()
+    {
+      if (0 == System.Threading.Interlocked.CompareExchange(ref disposed, IsDisposed, IsNotDisposed))
+      {
+        Disconnect(this);
+      }
+    }
+  }
+}
