@@ -233,7 +233,7 @@ namespace Brarovo.Front.Api
 
 		IDisposable RegisterExternalCourierServicesProvider(string providerId, RemotableFunc<(Guid serviceId, string serviceName)[]> getServicesCallback);
 
-		IDisposable RegisterExternalAddressSearchProvider(RemotableFunc<string, (string street, string city, string region, string countryIsoCode, decimal latitude, decimal longitude, string externalId, string iso, string postalCode, string federalDistrict, string detailsRegion, string detailsCity, string detailsStreet, int? building)[]> getAddressesCallback);
+		IDisposable RegisterExternalAddressSearchProvider(RemotableFunc<string, (string Street, string House, string Korpus, string Entrance, decimal Latitude, decimal Longitude, string Address, (string RegionName, string CityName, string StreetName, string StreetCode, string BuildingNumber, string BuildingCorpus, int? StreetCodeType) FullAddress)[]> getAddressesCallback);
 
 		IDisposable RegisterExternalCompanyInfoSearchProvider(RemotableFunc<string, ExternalCompanyInfo> getCompanyInfoCallback);
 

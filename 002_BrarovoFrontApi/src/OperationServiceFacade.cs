@@ -26,7 +26,7 @@ namespace Brarovo.Front.Api
 
         #region IOperationService
 
-        IDisposable IOperationService.RegisterExternalOperation<TRequest, TResponse>([NotNull] string serviceName, [NotNull] string operationName, [NotNull] Func<(TRequest request, string pluginName, int pluginModuleId, Guid pluginId), TResponse> callback, SerializationBinder binder, ISurrogateSelector surrogateSelector)
+        IDisposable IOperationService.RegisterExternalOperation<TRequest, TResponse>([NotNull] string serviceName, [NotNull] string operationName, [NotNull] Func<ValueTuple<TRequest, string, int, Guid>, TResponse> callback, SerializationBinder binder, ISurrogateSelector surrogateSelector)
         {
             var wrappedCallback = new RemotingHelpers.RemotableFunc<(byte[], string, int, Guid), byte[]>(args => {
                 var formatter = new BinaryFormatter(surrogateSelector, new StreamingContext(StreamingContextStates.CrossProcess))
@@ -700,7 +700,7 @@ namespace Brarovo.Front.Api
         /// <param name="providerId">Тип учета курьеров</param>
         /// <param name="getServicesCallback">Каллбэк, возвращающий кортежи (id сервиса, название сервиса)</param>
         /// <returns>IDisposable для дерегистрации провайдера</returns>
-        IDisposable IOperationService.RegisterExternalCourierServicesProvider([NotNull] string providerId, [NotNull] Func<(Guid id, string name)[]> getServicesCallback)
+        IDisposable IOperationService.RegisterExternalCourierServicesProvider([NotNull] string providerId, [NotNull] Func<(Guid, string)[]> getServicesCallback)
         {
             var wrappedObject = new RemotingHelpers.RemotableFunc<(Guid id, string name)[]>(getServicesCallback);
             return new DisposableSubscription(svc.RegisterExternalCourierServicesProvider(providerId, wrappedObject), wrappedObject);
@@ -709,7 +709,7 @@ namespace Brarovo.Front.Api
         /// <summary>
         /// Зарегистрировать каллбэк, возвращающий информацию об адресе по заданной строке внешнего поиска
         /// </summary>
-        IDisposable IOperationService.RegisterExternalAddressSearchProvider([NotNull] Func<string, (string Street, string House, string Korpus, string Entrance, decimal Latitude, decimal Longitude, string Address, (string RegionName, string CityName, string StreetName, string StreetCode, string BuildingNumber, string BuildingCorpus, int? StreetCodeType) FullAddress)[]> getAddressesCallback)
+        IDisposable IOperationService.RegisterExternalAddressSearchProvider([NotNull] Func<string, (string, string, string, string, decimal, decimal, string, (string, string, string, string, string, string, int?))[]> getAddressesCallback)
         {
             var wrappedObject = new RemotingHelpers.RemotableFunc<string, (string Street, string House, string Korpus, string Entrance, decimal Latitude, decimal Longitude, string Address, (string RegionName, string CityName, string StreetName, string StreetCode, string BuildingNumber, string BuildingCorpus, int? StreetCodeType) FullAddress)[]>(getAddressesCallback);
             return new DisposableSubscription(svc.RegisterExternalAddressSearchProvider(wrappedObject), wrappedObject);
@@ -1003,7 +1003,7 @@ namespace Brarovo.Front.Api
         /// <param name="operationName">Системное имя операции. В рамках одного сервиса должно быть уникальным</param>
         /// <param name="callback">Каллбек</param>
         /// <returns>IDisposable для отмены регистрации</returns>
-        IDisposable IOperationService.RegisterExternalOperation([NotNull] string serviceName, [NotNull] string operationName, [NotNull] Func<(byte[] request, string pluginName, int pluginModuleId, Guid pluginId), byte[]> callback)
+        IDisposable IOperationService.RegisterExternalOperation([NotNull] string serviceName, [NotNull] string operationName, [NotNull] Func<(byte[] request, string userLogin, int pluginModuleId, Guid terminalId), byte[]> callback)
         {
             var wrappedCallback = new RemotingHelpers.RemotableFunc<(byte[], string, int, Guid), byte[]>(callback);
             return new DisposableSubscription(svc.RegisterExternalOperation(serviceName, operationName, wrappedCallback), wrappedCallback);
@@ -1025,7 +1025,7 @@ namespace Brarovo.Front.Api
         /// <summary>
         /// Получить список внешних операций. Результат - кортеж (идентификатор, наименование сервиса, наименование операции)
         /// </summary>
-        IReadOnlyList<(int moduleId, string serviceName, string operationName)> IOperationService.GetExternalOperations()
+        IReadOnlyList<(int PluginModuleId, string ServiceName, string OperationName)> IOperationService.GetExternalOperations()
         {
             return svc.GetExternalOperations();
         }
@@ -1158,7 +1158,7 @@ namespace Brarovo.Front.Api
             return svc.GetAllergenGroupsByProductIds(productIds);
         }
 
-        void IOperationService.TryEditCurrentOrder([NotNull] Action<(Data.Orders.IOrder currentOrder, IOperationService operations, UI.IViewManager viewManager)> callback)
+        void IOperationService.TryEditCurrentOrder([NotNull] Action<(Data.Orders.IOrder, IOperationService, UI.IViewManager)> callback)
         {
             using (var callbackWrapper = new RemotingHelpers.RemotableAction<(Data.Orders.IOrder currentOrder, IOperationService operations, UI.IViewManager viewManager)>(callback))
             {
@@ -1166,7 +1166,7 @@ namespace Brarovo.Front.Api
             }
         }
 
-        void IOperationService.TryEditCurrentPaymentScreen([NotNull] Func<(Data.Orders.IOrder currentOrder, OperationContexts.IPaymentScreenUpdatedContext context, IOperationService operations, UI.IViewManager viewManager), IReadOnlyCollection<(Guid updatedButtonId, decimal payTotalSum)>> callback)
+        void IOperationService.TryEditCurrentPaymentScreen([NotNull] Func<(Data.Orders.IOrder, OperationContexts.IPaymentScreenUpdatedContext, IOperationService, UI.IViewManager), IReadOnlyCollection<(Guid paymentTypeGuid, decimal sum)>> callback)
         {
             using (var callbackWrapper = new RemotingHelpers.RemotableFunc<(Data.Orders.IOrder currentOrder, OperationContexts.IPaymentScreenUpdatedContext context, IOperationService operations, UI.IViewManager viewManager), IReadOnlyCollection<(Guid updatedButtonId, decimal payTotalSum)>>(callback))
             {
@@ -1219,7 +1219,7 @@ namespace Brarovo.Front.Api
         /// </summary>
         /// <param name="caption">Подпись кнопки</param>
         /// <param name="callback">Каллбек</param>
-        IDisposable IOperationService.AddButtonToPluginsMenu([NotNull] string caption, [NotNull] Action<(UI.IViewManager viewManager, IReceiptPrinter receiptPrinter)> callback)
+        IDisposable IOperationService.AddButtonToPluginsMenu([NotNull] string caption, [NotNull] Action<(UI.IViewManager, IReceiptPrinter)> callback)
         {
             var callbackWrapper = new RemotingHelpers.RemotableAction<(UI.IViewManager viewManager, IReceiptPrinter receiptPrinter)>(callback);
             return new DisposableSubscription(svc.AddButtonToPluginsMenu(caption, callbackWrapper), callbackWrapper);
@@ -1231,7 +1231,7 @@ namespace Brarovo.Front.Api
         /// <param name="caption">Подпись кнопки</param>
         /// <param name="callback">Каллбек</param>
         /// <param name="iconGeometry">Иконка кнопки - в формате Geometry</param>
-        IDisposable IOperationService.AddButtonToClosedOrderScreen([NotNull] string caption, [NotNull] Action<(UI.IViewManager viewManager, Data.Orders.IOrder order, Data.Device.ICashRegisterInfo cashRegister)> callback, string iconGeometry)
+        IDisposable IOperationService.AddButtonToClosedOrderScreen([NotNull] string caption, [NotNull] Action<(UI.IViewManager, Data.Orders.IOrder, Data.Device.ICashRegisterInfo)> callback, string iconGeometry)
         {
             var callbackWrapper = new RemotingHelpers.RemotableAction<(UI.IViewManager viewManager, Data.Orders.IOrder order, Data.Device.ICashRegisterInfo cashRegister)>(callback);
             return new DisposableSubscription(svc.AddButtonToClosedOrderScreen(caption, callbackWrapper, iconGeometry), callbackWrapper);
@@ -1243,7 +1243,7 @@ namespace Brarovo.Front.Api
         /// <param name="caption">Подпись кнопки</param>
         /// <param name="callback">Каллбек</param>
         /// <param name="iconGeometry">Иконка кнопки - в формате Geometry</param>
-        IDisposable IOperationService.AddButtonToPastOrderScreen([NotNull] string caption, [NotNull] Action<(UI.IViewManager viewManager, Data.Orders.PastOrder order, Data.Payments.OrganizationDetailsInfo organizationalInfo)> callback, string iconGeometry)
+        IDisposable IOperationService.AddButtonToPastOrderScreen([NotNull] string caption, [NotNull] Action<(UI.IViewManager, Data.Orders.PastOrder, Data.Payments.OrganizationDetailsInfo)> callback, string iconGeometry)
         {
             var callbackWrapper = new RemotingHelpers.RemotableAction<(UI.IViewManager viewManager, Data.Orders.PastOrder order, Data.Payments.OrganizationDetailsInfo organizationalInfo)>(callback);
             return new DisposableSubscription(svc.AddButtonToPastOrderScreen(caption, callbackWrapper, iconGeometry), callbackWrapper);
@@ -1254,7 +1254,7 @@ namespace Brarovo.Front.Api
         /// </summary>
         /// <param name="caption">Подпись кнопки</param>
         /// <param name="callback">Каллбек, в который приходит viewManager, orderId оригинального заказа, касса</param>
-        IDisposable IOperationService.AddButtonToProductsReturnScreen([NotNull] string caption, [NotNull] Action<(UI.IViewManager viewManager, Guid orderId, Data.Device.ICashRegisterInfo cashRegister)> callback)
+        IDisposable IOperationService.AddButtonToProductsReturnScreen([NotNull] string caption, [NotNull] Action<(UI.IViewManager, Guid, Data.Device.ICashRegisterInfo)> callback)
         {
             var callbackWrapper = new RemotingHelpers.RemotableAction<(UI.IViewManager viewManager, Guid orderId, Data.Device.ICashRegisterInfo cashRegister)>(callback);
             return new DisposableSubscription(svc.AddButtonToProductsReturnScreen(caption, callbackWrapper), callbackWrapper);
@@ -1266,7 +1266,7 @@ namespace Brarovo.Front.Api
         /// <param name="caption">Подпись кнопки</param>
         /// <param name="callback">Каллбек</param>
         /// <param name="iconGeometry">Иконка кнопки - в формате Geometry</param>
-        IDisposable IOperationService.AddButtonToOrderEditScreen([NotNull] string caption, [NotNull] Action<(Data.Orders.IOrder order, IOperationService operations, UI.IViewManager viewManager)> callback, string iconGeometry)
+        IDisposable IOperationService.AddButtonToOrderEditScreen([NotNull] string caption, [NotNull] Action<(Data.Orders.IOrder, IOperationService, UI.IViewManager)> callback, string iconGeometry)
         {
             var callbackWrapper = new RemotingHelpers.RemotableAction<(Data.Orders.IOrder order, IOperationService operations, UI.IViewManager viewManager)>(callback);
             return new DisposableSubscription(svc.AddButtonToOrderEditScreen(caption, callbackWrapper, iconGeometry), callbackWrapper);
@@ -1278,7 +1278,7 @@ namespace Brarovo.Front.Api
         /// <param name="caption">Подпись кнопки</param>
         /// <param name="callback">Каллбек</param>
         /// <param name="iconGeometry">Иконка кнопки - в формате Geometry</param>
-        IDisposable IOperationService.AddButtonToDocumentsScreen([NotNull] string caption, [NotNull] Action<(Data.Documents.IDocument document, UI.IViewManager viewManager)> callback, string iconGeometry)
+        IDisposable IOperationService.AddButtonToDocumentsScreen([NotNull] string caption, [NotNull] Action<(Data.Documents.IDocument, UI.IViewManager)> callback, string iconGeometry)
         {
             var callbackWrapper = new RemotingHelpers.RemotableAction<(Data.Documents.IDocument document, UI.IViewManager viewManager)>(callback);
             return new DisposableSubscription(svc.AddButtonToDocumentsScreen(caption, callbackWrapper, iconGeometry), callbackWrapper);
@@ -1293,11 +1293,11 @@ namespace Brarovo.Front.Api
         /// <param name="callback">Каллбек</param>
         /// <param name="iconGeometry">Иконка кнопки - в формате Geometry</param>
         /// <returns>Идентификатор кнопки и интерфейс для дерегистрации.</returns>
-        (Guid buttonId, IDisposable subscription) IOperationService.AddButtonToPaymentScreen([NotNull] string caption, bool isChecked, bool isEnabled, [NotNull] Action<(Data.Orders.IOrder order, IOperationService operations, UI.IViewManager viewManager, (Guid buttonId, string iconGeometry, bool isChecked, string buttonCaption))> callback, string iconGeometry)
+        (Guid buttonId, IDisposable disposable) IOperationService.AddButtonToPaymentScreen([NotNull] string caption, bool isChecked, bool isEnabled, [NotNull] Action<(Data.Orders.IOrder, IOperationService, UI.IViewManager, (Guid buttonId, string caption, bool isChecked, string iconGeometry))> callback, string iconGeometry)
         {
             var callbackWrapper = new RemotingHelpers.RemotableAction<(Data.Orders.IOrder order, IOperationService operations, UI.IViewManager viewManager, (Guid buttonId, string iconGeometry, bool isChecked, string buttonCaption))>(callback);
             var ssStateMarkSubscription = svc.AddButtonToPaymentScreen(caption, isChecked, isEnabled, callbackWrapper, iconGeometry);
-            return (ssStateMarkSubscription.buttonId, new DisposableSubscription(ssStateMarkSubscription.subscription, callbackWrapper));
+            return (ssStateMarkSubscription.buttonId, new DisposableSubscription(ssStateMarkSubscription.disposable, callbackWrapper));
         }
 
         /// <summary>
@@ -1320,13 +1320,13 @@ namespace Brarovo.Front.Api
         /// <param name="callback">Каллбек.</param>
         /// <param name="iconGeometry">Иконка кнопки - в формате Geometry.</param>
         /// <returns>Идентификатор кнопки и интерфейс для дерегистрации.</returns>
-        (Guid buttonId, IDisposable subscription) IOperationService.AddButtonToDeliveriesScreen([NotNull] string caption, bool isChecked, bool isEnabled,
-            [NotNull] Action<(UI.IViewManager viewManager, (Guid buttonId, string iconGeometry, bool isChecked, string buttonCaption))> callback,
+        (Guid buttonId, IDisposable disposable) IOperationService.AddButtonToDeliveriesScreen([NotNull] string caption, bool isChecked, bool isEnabled,
+            [NotNull] Action<(UI.IViewManager, (Guid buttonId, string caption, bool isChecked, string iconGeometry))> callback,
             string iconGeometry)
         {
             var callbackWrapper = new RemotingHelpers.RemotableAction<(UI.IViewManager, (Guid, string, bool, string))>(callback);
             var subscription = svc.AddButtonToDeliveriesScreen(caption, isChecked, isEnabled, callbackWrapper, iconGeometry);
-            return (subscription.buttonId, new DisposableSubscription(subscription.subscription, callbackWrapper));
+            return (subscription.buttonId, new DisposableSubscription(subscription.disposable, callbackWrapper));
         }
 
         /// <summary>
@@ -1364,13 +1364,13 @@ namespace Brarovo.Front.Api
         /// <param name="callback">Каллбек.</param>
         /// <param name="iconGeometry">Иконка кнопки - в формате Geometry.</param>
         /// <returns>Идентификатор кнопки и интерфейс для дерегистрации.</returns>
-        (Guid buttonId, IDisposable subscription) IOperationService.AddButtonToDeliveryOrderEditScreen([NotNull] string caption, bool isChecked, bool isEnabled,
-            [NotNull] Action<(Data.Orders.IDeliveryOrder order, IOperationService operations, UI.IViewManager viewManager, (Guid buttonId, string iconGeometry, bool isChecked, string buttonCaption))> callback,
+        (Guid buttonId, IDisposable disposable) IOperationService.AddButtonToDeliveryOrderEditScreen([NotNull] string caption, bool isChecked, bool isEnabled,
+            [NotNull] Action<(Data.Orders.IDeliveryOrder, IOperationService, UI.IViewManager, (Guid buttonId, string caption, bool isChecked, string iconGeometry))> callback,
             string iconGeometry)
         {
             var callbackWrapper = new RemotingHelpers.RemotableAction<(Data.Orders.IDeliveryOrder order, IOperationService operations, UI.IViewManager viewManager, (Guid buttonId, string iconGeometry, bool isChecked, string buttonCaption))>(callback);
             var subscription = svc.AddButtonToDeliveryOrderEditScreen(caption, isChecked, isEnabled, callbackWrapper, iconGeometry);
-            return (subscription.buttonId, new DisposableSubscription(subscription.subscription, callbackWrapper));
+            return (subscription.buttonId, new DisposableSubscription(subscription.disposable, callbackWrapper));
         }
 
         /// <summary>
@@ -1462,7 +1462,7 @@ namespace Brarovo.Front.Api
         }
         
         IDisposable IOperationService.RegisterBuildEInvoiceOrderItemsHandler(
-            [NotNull] Func<(Data.Orders.IOrder order, Guid? paymentItemId, Data.Payments.PaymentSplitMode paySplitMode, IReadOnlyCollection<(Guid?, decimal, bool)> paySplitDetails, IReadOnlyCollection<UI.VatInvoiceOrderItem> orderItems), IReadOnlyCollection<UI.VatInvoiceOrderItem>> callback)
+            [NotNull] Func<(Data.Orders.IOrder order, Guid? paymentId, Data.Payments.PaymentSplitMode splitMode, IReadOnlyCollection<(Guid? paymentItemId, decimal consumedAmount, bool isFinalCount)> paymentItemsIds, IReadOnlyCollection<UI.VatInvoiceOrderItem> orderItems), IReadOnlyCollection<UI.VatInvoiceOrderItem>> callback)
         {
             var callbackWrapper = new RemotingHelpers.RemotableFunc<(Data.Orders.IOrder order, Guid? paymentItemId, Data.Payments.PaymentSplitMode paySplitMode, IReadOnlyCollection<(Guid?, decimal, bool)> paySplitDetails, IReadOnlyCollection<UI.VatInvoiceOrderItem> orderItems), IReadOnlyCollection<UI.VatInvoiceOrderItem>>(callback);
             return new DisposableSubscription(svc.RegisterBuildEInvoiceOrderItemsHandler(callbackWrapper), callbackWrapper);
@@ -1703,15 +1703,15 @@ namespace Brarovo.Front.Api
             return svc.GetAllExternalNotificationsNames();
         }
 
-        void IOperationService.AddEgaisMarkEventForCocktailsVolume(IReadOnlyCollection<(string exciseStamp, int? packageLevel)> egaisUnsealProductData,
+        void IOperationService.AddEgaisMarkEventForCocktailsVolume(IReadOnlyCollection<(string exciseStamp, int? volume)> egaisUnsealProductData,
             string fsRarId, DateTime chequeDate, [NotNull] Data.Security.IUser user, [CanBeNull] Data.Organization.Sections.IRestaurantSection section)
         {
             svc.AddEgaisMarkEventForCocktailsVolume(egaisUnsealProductData, fsRarId, chequeDate,
                 user, section);
         }
 
-        void IOperationService.AddEventToProcessProductDatasIntoClosed([NotNull] IReadOnlyList<(Guid processedItemId, int? reopenedItemPackageLevel,
-            string exciseStamp, string markString, decimal accountQuantity)> productDatas, [NotNull] string fsRarId,
+        void IOperationService.AddEventToProcessProductDatasIntoClosed([NotNull] IReadOnlyList<(Guid orderItemId, int? volume,
+            string exciseStamp, string alcoholCode, decimal discountSum)> productDatas, [NotNull] string fsRarId,
             DateTime date, [NotNull] Data.Security.IUser user, [NotNull] string cashRegisterNumber, [NotNull] string shift, [NotNull] string chequeNumber)
         {
             svc.AddEventToProcessProductDatasIntoClosed(productDatas, fsRarId, date, user, cashRegisterNumber, shift, chequeNumber);

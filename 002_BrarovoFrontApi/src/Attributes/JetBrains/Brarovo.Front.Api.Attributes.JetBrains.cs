@@ -64,4 +64,29 @@ namespace Brarovo.Front.Api.Attributes.JetBrains
         /// </summary>
         WithMembers = Itself | Members
     }
+
+    [AttributeUsage(AttributeTargets.All)]
+    public sealed class NotNullAttribute : Attribute
+    {
+    }
+
+    [AttributeUsage(AttributeTargets.All)]
+    public sealed class CanBeNullAttribute : Attribute
+    {
+    }
+
+    [AttributeUsage(AttributeTargets.All)]
+    public sealed class ItemNotNullAttribute : Attribute
+    {
+    }
+
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class PureAttribute : Attribute
+    {
+    }
+
+    [AttributeUsage(AttributeTargets.All, Inherited = false)]
+    public sealed class PublicAPIAttribute : Attribute
+    {
+    }
 }

@@ -344,4 +344,29 @@ namespace Brarovo.Front.Api.Data.Brd
         AutomaticallyOnSending,
         AutomaticallyOnPayment
     }
+
+	[Serializable]
+	public class AddressDto
+	{
+	}
+
+	[Serializable]
+	public class EmailDto
+	{
+	}
+
+	[Serializable]
+	public class PhoneDto
+	{
+	}
+
+	[Serializable]
+	public class ExternalCompanyInfo
+	{
+	}
+
+	[Serializable]
+	public class Ride
+	{
+	}
 }

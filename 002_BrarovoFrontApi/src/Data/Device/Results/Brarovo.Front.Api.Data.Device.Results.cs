@@ -1,0 +1,9 @@
+using System;
+
+namespace Brarovo.Front.Api.Data.Device.Results
+{
+    [Serializable]
+    public class QueryInfoResult
+    {
+    }
+}

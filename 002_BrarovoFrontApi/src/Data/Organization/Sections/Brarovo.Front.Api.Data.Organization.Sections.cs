@@ -1,0 +1,16 @@
+using System;
+
+namespace Brarovo.Front.Api.Data.Organization.Sections
+{
+    public interface IRestaurantSection
+    {
+    }
+
+    public interface ISectionSchema
+    {
+    }
+
+    public interface ITable
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace Brarovo.Front.Api.Data.Search
+{
+    public enum ClientFields
+    {
+        All
+    }
+
+    public enum SearchType
+    {
+        Prefix
+    }
+
+    public enum StreetFields
+    {
+        Name
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Brarovo.Front.Api.Data.Settings
+{
+    public interface IPluginSettings
+    {
+    }
+}

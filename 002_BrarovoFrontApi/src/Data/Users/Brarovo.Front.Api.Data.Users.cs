@@ -1,0 +1,9 @@
+using System;
+
+namespace Brarovo.Front.Api.Data.Users
+{
+    [Serializable]
+    public class UserFullName
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Brarovo.Front.Api.Data.View
+{
+    [Serializable]
+    public struct Color
+    {
+    }
+}
