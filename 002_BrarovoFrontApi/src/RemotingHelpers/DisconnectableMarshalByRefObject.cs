@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Remoting;
 
 namespace Brarovo.Front.Api.RemotingHelpers
 {
@@ -6,7 +7,7 @@ namespace Brarovo.Front.Api.RemotingHelpers
     MarshalByRefObject,
     IDisposable
   {
-    internal static Func<MarshalByRefObject, bool> Disconnect;
+    internal static Func<MarshalByRefObject, bool> Disconnect = RemotingServices.Disconnect;
 
     private int disposed;
     private const int IsNotDisposed = 0;

@@ -1,0 +1,72 @@
+// Stand-in for the POS host (not the real host): the host's operations that the SDK's facade calls.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Security.Authentication;
+using Brarovo.Front.Api.Data.Assortment;
+using Brarovo.Front.Api.Data.Orders;
+using Brarovo.Front.Api.Data.Security;
+using Brarovo.Front.Api.Editors.Stubs;
+
+namespace StandInPosHost
+{
+    /// <summary>
+    /// The members of the host's operation service that the jobs use, answered from the host's state; the
+    /// SDK reaches them through a <see cref="ForwardingProxy{T}"/>.
+    /// </summary>
+    internal sealed class HostOperations
+    {
+        private readonly StandInHost host;
+
+        public HostOperations(StandInHost host)
+        {
+            this.host = host;
+        }
+
+        public ICredentials AuthenticateByPin(string pin)
+        {
+            var match = host.Users.FirstOrDefault(u => u.Pin == pin);
+            if (match.User == null)
+                throw new AuthenticationException("No user has this PIN.");
+            return new Credentials(match.User);
+        }
+
+        public IUser GetUser(ICredentials credentials) => host.UserOf(credentials);
+
+        public IReadOnlyList<IUser> GetUsers(bool fromAllDepartments) => host.Users.Select(u => u.User).ToList();
+
+        public IReadOnlyList<IOrder> GetOrders(bool includeDeleted, bool excludeDeliveryOrders) => host.Orders.ToList();
+
+        public string TryGetOrderExternalDataByKey(IOrder order, string key)
+        {
+            return host.OrderExternalData.TryGetValue(StandInHost.IdOf(order), out var data) && data.TryGetValue(key, out var item) ? item.Value : null;
+        }
+
+        public IReadOnlyDictionary<string, string> GetOrderAllExternalData(IOrder order, bool publicDataOnly)
+        {
+            return host.OrderExternalData.TryGetValue(StandInHost.IdOf(order), out var data)
+                ? data.Where(d => d.Value.IsPublic || !publicDataOnly).ToDictionary(d => d.Key, d => d.Value.Value)
+                : new Dictionary<string, string>();
+        }
+
+        internal static IOrderGuestItem AddGuest(IOrder order, Guid id, string name)
+        {
+            var guests = (List<IOrderGuestItem>)order.Guests;
+            var guest = Entity.Create<IOrderGuestItem>(("Id", id), (nameof(IOrderGuestItem.Name), name), (nameof(IOrderGuestItem.Rank), guests.Count + 1));
+            guests.Add(guest);
+            return guest;
+        }
+
+        internal static IOrderProductItem AddProductItem(IOrder order, Guid id, IProduct product, decimal amount, IOrderGuestItemStub guest, decimal? price)
+        {
+            var itemPrice = price ?? product.Price;
+            var item = Entity.Create<IOrderProductItem>(
+                ("Id", id), (nameof(IOrderProductItem.Product), product), ("Amount", amount), (nameof(IOrderProductItem.Price), itemPrice),
+                (nameof(IOrderProductItem.ResultSum), itemPrice * amount), (nameof(IOrderProductItem.Guest), guest));
+            ((List<IOrderRootItem>)order.Items).Add(item);
+            Entity.Set(order, nameof(IOrder.FullSum), order.FullSum + itemPrice * amount);
+            Entity.Set(order, nameof(IOrder.ResultSum), order.ResultSum + itemPrice * amount);
+            return item;
+        }
+    }
+}
