@@ -1,10 +1,25 @@
 using System;
 using System.Linq;
 using Brarovo.Front.Api;
+using Brarovo.Front.Api.Extensions;
 using StandInPosHost;
 
 namespace PluginExample
 {
+    [Serializable]
+    public sealed class PriceRequest
+    {
+        public decimal Amount { get; set; }
+        public decimal UnitPrice { get; set; }
+    }
+
+    [Serializable]
+    public sealed class PriceResponse
+    {
+        public decimal Total { get; set; }
+        public string AskedBy { get; set; }
+    }
+
     /// <summary>
     /// Plays the host's part with the stand-in POS host (a few orders and a user, then the SDK's start), and then
     /// acts as a small plugin that prints what each call through <see cref="PluginContext"/> returns.
@@ -41,6 +56,29 @@ namespace PluginExample
             catch (Exception e)
             {
                 Console.WriteLine($"PIN 0000 refused: {e.Message}");
+            }
+
+            // Order edits through the one-call helpers: the host applies them and hands back the new entities.
+            var secondOrder = operations.GetOrders().First(o => o.Number == 102);
+            var guest = operations.AddOrderGuest("Guest at window", secondOrder, credentials);
+            var item = operations.AddOrderProductItem(2m, tea, secondOrder, guest, null, credentials);
+            Console.WriteLine($"Added guest '{guest.Name}' and {item.Product.Name} x2 to order #102");
+            Console.WriteLine($"Order #102 now: {secondOrder.Guests.Count} guest(s), {secondOrder.Items.Count} item(s), sum {secondOrder.ResultSum}");
+
+            // An external operation that other plugins (here: this one) can call.
+            var registration = operations.RegisterExternalOperation<PriceRequest, PriceResponse>("Pricing", "Quote",
+                call => new PriceResponse { Total = call.Item1.Amount * call.Item1.UnitPrice, AskedBy = call.Item2 });
+            var quote = operations.CallExternalOperation<PriceRequest, PriceResponse>(
+                host.PluginModuleId, "Pricing", "Quote", new PriceRequest { Amount = 3, UnitPrice = 2.5m });
+            Console.WriteLine($"Pricing.Quote answered {quote.Total} for {quote.AskedBy}");
+            registration.Dispose();
+            try
+            {
+                operations.CallExternalOperation<PriceRequest, PriceResponse>(host.PluginModuleId, "Pricing", "Quote", new PriceRequest());
+            }
+            catch (InvalidOperationException e)
+            {
+                Console.WriteLine($"After disposal: {e.Message}");
             }
 
             PluginContext.Shutdown("example finished");

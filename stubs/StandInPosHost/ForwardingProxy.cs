@@ -31,6 +31,10 @@ namespace StandInPosHost
             return ((T)proxy.GetTransparentProxy(), proxy);
         }
 
+        /// <summary>The object that stands behind a proxy made by <see cref="Create"/>.</summary>
+        public static object TargetOf(T proxy) =>
+            ((ForwardingProxy<T>)System.Runtime.Remoting.RemotingServices.GetRealProxy(proxy)).target;
+
         /// <summary>The stream behind property <paramref name="name"/>, made on first use.</summary>
         public object Stream(string name)
         {

@@ -5,8 +5,11 @@ using System.Linq;
 using System.Security.Authentication;
 using Brarovo.Front.Api.Data.Assortment;
 using Brarovo.Front.Api.Data.Orders;
+using Brarovo.Front.Api.Data.Organization;
 using Brarovo.Front.Api.Data.Security;
+using Brarovo.Front.Api.Editors;
 using Brarovo.Front.Api.Editors.Stubs;
+using Brarovo.Front.Api.RemotingHelpers;
 
 namespace StandInPosHost
 {
@@ -48,6 +51,36 @@ namespace StandInPosHost
                 ? data.Where(d => d.Value.IsPublic || !publicDataOnly).ToDictionary(d => d.Key, d => d.Value.Value)
                 : new Dictionary<string, string>();
         }
+
+        public IEditSession CreateEditSession() => ForwardingProxy<IEditSession>.Create(new StandInEditSession(host)).Proxy;
+
+        public ISubmittedEntities SubmitChanges(IEditSession editSession, ICredentials credentials)
+        {
+            host.UserOf(credentials);
+            return ((StandInEditSession)ForwardingProxy<IEditSession>.TargetOf(editSession)).Apply();
+        }
+
+        public IDisposable RegisterExternalOperation(string serviceName, string operationName,
+            RemotableFunc<(byte[] request, string userName, int pluginModuleId, Guid clientId), byte[]> callback)
+        {
+            var key = (host.PluginModuleId, serviceName, operationName);
+            if (host.ExternalOperations.ContainsKey(key))
+                throw new InvalidOperationException($"{serviceName}.{operationName} is already registered.");
+            host.ExternalOperations.Add(key, callback);
+            return new Unsubscriber(() => host.ExternalOperations.Remove(key));
+        }
+
+        public byte[] CallExternalOperation(int pluginModuleId, string serviceName, string operationName, byte[] request, ITerminal terminal)
+        {
+            if (!host.ExternalOperations.TryGetValue((pluginModuleId, serviceName, operationName), out var callback))
+                throw new InvalidOperationException($"Module {pluginModuleId} has no external operation {serviceName}.{operationName}.");
+            if (terminal != null && !ReferenceEquals(terminal, host.Terminal))
+                throw new InvalidOperationException("The terminal is not known to the host.");
+            return callback.Invoke((request, host.Users.FirstOrDefault().User?.Name, pluginModuleId, host.TerminalId));
+        }
+
+        public IReadOnlyList<(int pluginModuleId, string serviceName, string operationName)> GetExternalOperations() =>
+            host.ExternalOperations.Keys.ToList();
 
         internal static IOrderGuestItem AddGuest(IOrder order, Guid id, string name)
         {

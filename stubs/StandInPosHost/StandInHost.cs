@@ -7,6 +7,8 @@ using Brarovo.Front.Api.Data.Assortment;
 using Brarovo.Front.Api.Data.Orders;
 using Brarovo.Front.Api.Data.Organization;
 using Brarovo.Front.Api.Data.Security;
+using Brarovo.Front.Api.Editors.Stubs;
+using Brarovo.Front.Api.RemotingHelpers;
 
 namespace StandInPosHost
 {
@@ -20,6 +22,10 @@ namespace StandInPosHost
         internal readonly List<IOrder> Orders = new List<IOrder>();
         internal readonly Dictionary<Guid, Dictionary<string, (string Value, bool IsPublic)>> OrderExternalData =
             new Dictionary<Guid, Dictionary<string, (string, bool)>>();
+
+        internal readonly Dictionary<(int PluginModuleId, string ServiceName, string OperationName),
+            RemotableFunc<(byte[], string, int, Guid), byte[]>> ExternalOperations =
+            new Dictionary<(int, string, string), RemotableFunc<(byte[], string, int, Guid), byte[]>>();
 
         private readonly List<string> logLines = new List<string>();
         private readonly HostOperations operations;
@@ -97,6 +103,10 @@ namespace StandInPosHost
 
         /// <summary>The id the host gave one of its entities.</summary>
         internal static Guid IdOf(object entity) => Entity.Get<Guid>(entity, "Id");
+
+        /// <summary>The host's own order behind an order the plugin hands back.</summary>
+        internal IOrder OrderOf(IOrderStub order) =>
+            Orders.FirstOrDefault(o => ReferenceEquals(o, order)) ?? throw new InvalidOperationException("The order is not known to the host.");
 
         internal IUser UserOf(ICredentials credentials)
         {
