@@ -81,7 +81,7 @@ namespace Brarovo.Front.Api
         T IOperationService.ExecuteContinuousOperation<T>([NotNull] Func<IOperationService, T> continuousOperation)
         {
             T result = default(T);
-            ((IOperationService)this).ExecuteContinuousOperation(operations => result = continuousOperation(operations));
+            ((IOperationService)this).ExecuteContinuousOperation(operations => { result = continuousOperation(operations); });
             return result;
         }
 

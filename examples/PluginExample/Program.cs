@@ -58,6 +58,10 @@ namespace PluginExample
                 Console.WriteLine($"PIN 0000 refused: {e.Message}");
             }
 
+            // Subscribe to the host's order changes before editing.
+            var orderChanges = PluginContext.Notifications.OrderChanged.Subscribe(change =>
+                Console.WriteLine($"Notification: order #{change.Entity.Number} {change.EventType}"));
+
             // Order edits through the one-call helpers: the host applies them and hands back the new entities.
             var secondOrder = operations.GetOrders().First(o => o.Number == 102);
             var guest = operations.AddOrderGuest("Guest at window", secondOrder, credentials);
@@ -80,6 +84,19 @@ namespace PluginExample
             {
                 Console.WriteLine($"After disposal: {e.Message}");
             }
+
+            orderChanges.Dispose();
+
+            // A cash register plug-in: the host lists the factory, creates a register and prints a cheque with it.
+            using (operations.RegisterCashRegisterFactory(new ExampleCashRegisterFactory()))
+            {
+                var factory = host.GetDeviceFactories().Single();
+                Console.WriteLine($"Host sees factory {factory.FactoryCode} ({factory.Description})");
+                var register = host.CreateCashRegister(factory.FactoryCode);
+                var cheque = host.DoCheque(register, secondOrder).Result;
+                Console.WriteLine($"Cheque: success={cheque.Success}, document {cheque.DocumentNumber}, {cheque.Message}");
+            }
+            Console.WriteLine($"Factories after disposal: {host.GetDeviceFactories().Count}");
 
             PluginContext.Shutdown("example finished");
             Console.WriteLine($"Host log: {host.LogLines.Last()}; shutdown requests: {host.ShutdownRequests}");

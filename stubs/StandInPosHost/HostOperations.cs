@@ -3,13 +3,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Authentication;
+using Brarovo.Front.Api;
 using Brarovo.Front.Api.Data.Assortment;
+using Brarovo.Front.Api.Data.Payments;
+using Brarovo.Front.Api.Data.Print;
 using Brarovo.Front.Api.Data.Orders;
 using Brarovo.Front.Api.Data.Organization;
 using Brarovo.Front.Api.Data.Security;
 using Brarovo.Front.Api.Editors;
 using Brarovo.Front.Api.Editors.Stubs;
 using Brarovo.Front.Api.RemotingHelpers;
+using Brarovo.Front.Api.UI;
 
 namespace StandInPosHost
 {
@@ -81,6 +85,51 @@ namespace StandInPosHost
 
         public IReadOnlyList<(int pluginModuleId, string serviceName, string operationName)> GetExternalOperations() =>
             host.ExternalOperations.Keys.ToList();
+
+        public IDisposable RegisterCashRegisterFactory(RemotableCashRegisterFactory cashRegisterFactory) =>
+            Register(host.CashRegisterFactories, cashRegisterFactory);
+
+        public IDisposable RegisterScaleFactory(RemotableScaleFactory scaleFactory) => Register(host.ScaleFactories, scaleFactory);
+
+        public IDisposable RegisterPaymentSystem(RemotablePaymentProcessor paymentProcessor, bool canProcessPaymentReturnWithoutOrder,
+            FiscalPaymentTypeGroup fiscalPaymentTypeGroup) => Register(host.PaymentSystems, paymentProcessor);
+
+        public IDisposable RegisterChequeTaskProcessor(RemotableChequeTaskProcessor chequeTaskProcessor) =>
+            Register(host.ChequeTaskProcessors, chequeTaskProcessor);
+
+        public IDisposable AddButtonToPluginsMenu(string caption, RemotableAction<(IViewManager viewManager, IReceiptPrinter printer)> callback)
+        {
+            host.PluginsMenuButtons.Add(caption, callback);
+            return new Unsubscriber(() => host.PluginsMenuButtons.Remove(caption));
+        }
+
+        public (Guid buttonId, IDisposable disposable) AddButtonToPaymentScreen(string caption, bool isChecked, bool isEnabled,
+            RemotableAction<(IOrder order, IOperationService context, IViewManager viewManager, (Guid paymentId, string caption, bool isChecked, string iconGeometry) toggleButton)> callback,
+            string iconGeometry)
+        {
+            var id = Guid.NewGuid();
+            host.PaymentScreenButtons.Add(id, (caption, isChecked, iconGeometry, callback));
+            return (id, new Unsubscriber(() => host.PaymentScreenButtons.Remove(id)));
+        }
+
+        public void TryEditCurrentOrder(RemotableAction<(IOrder order, IOperationService context, IViewManager viewManager)> callback)
+        {
+            if (host.CurrentOrder != null)
+                callback.Invoke((host.CurrentOrder, host.Operations, host.ViewManager));
+        }
+
+        public void ExecuteContinuousOperation(RemotableAction<IOperationService> continuousOperation) => continuousOperation.Invoke(host.Operations);
+
+        public IDisposable RegisterCustomRoundingHandler(RemotableFunc<IOrder, decimal> callback) => Register(host.RoundingHandlers, callback);
+
+        public IDisposable RegisterBeforeFormatDocumentHandler(RemotableFunc<(Guid cashRegisterId, Document document), Document> callback) =>
+            Register(host.BeforeFormatDocumentHandlers, callback);
+
+        private static IDisposable Register<T>(List<T> registered, T item)
+        {
+            registered.Add(item);
+            return new Unsubscriber(() => registered.Remove(item));
+        }
 
         internal static IOrderGuestItem AddGuest(IOrder order, Guid id, string name)
         {

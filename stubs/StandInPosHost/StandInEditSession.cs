@@ -1,8 +1,11 @@
 // Stand-in for the POS host (not the real host): an edit session that records edits and applies them on submit.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Brarovo.Front.Api;
 using Brarovo.Front.Api.Data.Assortment;
 using Brarovo.Front.Api.Data.Brd;
+using Brarovo.Front.Api.Data.Common;
 using Brarovo.Front.Api.Data.Orders;
 using Brarovo.Front.Api.Data.Payments;
 using Brarovo.Front.Api.Editors;
@@ -12,12 +15,13 @@ namespace StandInPosHost
 {
     /// <summary>
     /// The members of the host's edit session that the jobs use. Each call is recorded; <see cref="Apply"/> makes
-    /// the edits on the host's orders and returns the entity made for each new-item stub.
+    /// the edits on the host's orders, raises their change, and returns the entity made for each new-item stub.
     /// </summary>
     internal sealed class StandInEditSession
     {
         private readonly StandInHost host;
-        private readonly List<Action<Dictionary<object, object>>> edits = new List<Action<Dictionary<object, object>>>();
+        private readonly List<(IOrderStub Order, Action<Dictionary<object, object>> Edit)> edits =
+            new List<(IOrderStub, Action<Dictionary<object, object>>)>();
 
         public StandInEditSession(StandInHost host)
         {
@@ -26,10 +30,10 @@ namespace StandInPosHost
 
         public void ChangeOrderBraratroCard5Coupon(string braratroCard5Coupon, IOrderStub order)
         {
-            edits.Add(_ => Entity.Set(host.OrderOf(order), nameof(IOrder.BraratroCard51Info), Entity.Create<IBraratroCard51OrderInfo>(
+            edits.Add((order, _ => Entity.Set(host.OrderOf(order), nameof(IOrder.BraratroCard51Info), Entity.Create<IBraratroCard51OrderInfo>(
                 (nameof(IBraratroCard51OrderInfo.Coupon), braratroCard5Coupon == null
                     ? null
-                    : Entity.Create<IBraratroCard51CouponInfo>((nameof(IBraratroCard51CouponInfo.Number), braratroCard5Coupon))))));
+                    : Entity.Create<IBraratroCard51CouponInfo>((nameof(IBraratroCard51CouponInfo.Number), braratroCard5Coupon)))))));
         }
 
         public INewOrderGuestItemStub AddOrderGuest(string name, IOrderStub order) => AddOrderGuest(Guid.NewGuid(), name, order);
@@ -37,7 +41,7 @@ namespace StandInPosHost
         public INewOrderGuestItemStub AddOrderGuest(Guid id, string name, IOrderStub order)
         {
             var stub = Entity.Create<INewOrderGuestItemStub>();
-            edits.Add(made => made[stub] = HostOperations.AddGuest(host.OrderOf(order), id, name));
+            edits.Add((order, made => made[stub] = HostOperations.AddGuest(host.OrderOf(order), id, name)));
             return stub;
         }
 
@@ -51,15 +55,17 @@ namespace StandInPosHost
             IProductSize size, OrderItemCourse course, decimal? predefinedPrice)
         {
             var stub = Entity.Create<INewOrderProductItemStub>();
-            edits.Add(made => made[stub] = HostOperations.AddProductItem(host.OrderOf(order), id, product, amount, guest, predefinedPrice));
+            edits.Add((order, made => made[stub] = HostOperations.AddProductItem(host.OrderOf(order), id, product, amount, guest, predefinedPrice)));
             return stub;
         }
 
         public ISubmittedEntities Apply()
         {
             var made = new Dictionary<object, object>();
-            foreach (var edit in edits)
+            foreach (var (_, edit) in edits)
                 edit(made);
+            foreach (var order in edits.Select(e => host.OrderOf(e.Order)).Distinct().ToList())
+                host.Raise(nameof(INotificationService.OrderChanged), new EntityChangedEventArgs<IOrder>(order, EntityEventType.Updated));
             edits.Clear();
             return new SubmittedEntities(made);
         }

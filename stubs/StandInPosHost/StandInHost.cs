@@ -16,7 +16,7 @@ namespace StandInPosHost
     /// A stand-in for the point-of-sale program that loads plugins: it holds users, orders and one terminal in
     /// memory, starts the SDK the way the POS does (<see cref="Start"/>), and plays the host's side of each job.
     /// </summary>
-    public sealed class StandInHost
+    public sealed partial class StandInHost
     {
         internal readonly List<(IUser User, string Pin)> Users = new List<(IUser, string)>();
         internal readonly List<IOrder> Orders = new List<IOrder>();
@@ -30,6 +30,7 @@ namespace StandInPosHost
         private readonly List<string> logLines = new List<string>();
         private readonly HostOperations operations;
         private readonly ForwardingProxy<INotificationService> notifications;
+        private IServiceProvider services;
 
         public StandInHost(int pluginModuleId = 1)
         {
@@ -88,7 +89,7 @@ namespace StandInPosHost
         /// <summary>Starts the SDK as the POS does: hands it the host's services, a shutdown signal and a log.</summary>
         public void Start()
         {
-            var services = new PluginServiceProvider(
+            services = new PluginServiceProvider(
                 ForwardingProxy<IOperationServiceInternal>.Create(operations).Proxy,
                 (INotificationService)notifications.GetTransparentProxy(),
                 ForwardingProxy<IPluginIntegrationService>.Create(new object()).Proxy,
