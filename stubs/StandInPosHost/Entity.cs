@@ -52,19 +52,7 @@ namespace StandInPosHost
 
             public bool CanCastTo(Type fromType, object o) => fromType.IsAssignableFrom(type);
 
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                var method = (MethodInfo)call.MethodBase;
-                try
-                {
-                    return new ReturnMessage(Answer(method, call.Args), null, 0, call.LogicalCallContext, call);
-                }
-                catch (Exception e)
-                {
-                    return new ReturnMessage(e, call);
-                }
-            }
+            public override IMessage Invoke(IMessage msg) => ObjectMethods.Reply(msg, Answer);
 
             private object Answer(MethodInfo method, object[] args)
             {
@@ -91,6 +79,24 @@ namespace StandInPosHost
 
     internal static class ObjectMethods
     {
+        /// <summary>Answers a call on a proxy with what <paramref name="answer"/> returns or throws.</summary>
+        public static IMessage Reply(IMessage msg, Func<MethodInfo, object[], object> answer)
+        {
+            var call = (IMethodCallMessage)msg;
+            try
+            {
+                return new ReturnMessage(answer((MethodInfo)call.MethodBase, call.Args), null, 0, call.LogicalCallContext, call);
+            }
+            catch (TargetInvocationException e)
+            {
+                return new ReturnMessage(e.InnerException, call);
+            }
+            catch (Exception e)
+            {
+                return new ReturnMessage(e, call);
+            }
+        }
+
         /// <summary>Equality, hash code and text of a proxy: those of the proxy object itself.</summary>
         public static object Answer(RealProxy proxy, MethodInfo method, object[] args)
         {

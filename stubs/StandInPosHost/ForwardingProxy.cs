@@ -54,23 +54,7 @@ namespace StandInPosHost
             return null;
         }
 
-        public override IMessage Invoke(IMessage msg)
-        {
-            var call = (IMethodCallMessage)msg;
-            var method = (MethodInfo)call.MethodBase;
-            try
-            {
-                return new ReturnMessage(Dispatch(method, call.Args), null, 0, call.LogicalCallContext, call);
-            }
-            catch (TargetInvocationException e)
-            {
-                return new ReturnMessage(e.InnerException, call);
-            }
-            catch (Exception e)
-            {
-                return new ReturnMessage(e, call);
-            }
-        }
+        public override IMessage Invoke(IMessage msg) => ObjectMethods.Reply(msg, Dispatch);
 
         private object Dispatch(MethodInfo method, object[] args)
         {

@@ -43,6 +43,9 @@ namespace StandInPosHost
         /// <summary>The order open on the host's screen, which <c>TryEditCurrentOrder</c> edits.</summary>
         public IOrder CurrentOrder { get; set; }
 
+        /// <summary>The payment sums that a plugin last set on the current order's payment screen.</summary>
+        public IReadOnlyCollection<(Guid ItemId, decimal Sum)> PaymentScreenSums { get; internal set; }
+
         /// <summary>The slips that plugins printed on the host's receipt printer.</summary>
         public IReadOnlyList<ReceiptSlip> PrintedSlips => printedSlips;
 

@@ -12,6 +12,7 @@ using Brarovo.Front.Api.Data.Organization;
 using Brarovo.Front.Api.Data.Security;
 using Brarovo.Front.Api.Editors;
 using Brarovo.Front.Api.Editors.Stubs;
+using Brarovo.Front.Api.OperationContexts;
 using Brarovo.Front.Api.RemotingHelpers;
 using Brarovo.Front.Api.UI;
 
@@ -116,6 +117,23 @@ namespace StandInPosHost
         {
             if (host.CurrentOrder != null)
                 callback.Invoke((host.CurrentOrder, host.Operations, host.ViewManager));
+        }
+
+        /// <summary>
+        /// Shows the current order's payment screen to the plugin: its payments and one split entry per guest (the
+        /// sum of the guest's items); what the plugin hands back is kept as the screen's new payment sums.
+        /// </summary>
+        public void TryEditCurrentPaymentScreen(
+            RemotableFunc<(IOrder order, IPaymentScreenUpdatedContext context, IOperationService operationService, IViewManager viewManager),
+                IReadOnlyCollection<(Guid itemId, decimal sum)>> callback)
+        {
+            var order = host.CurrentOrder;
+            if (order == null)
+                return;
+            var guests = order.Guests.Select(g => new PaymentScreenGuestInfo(StandInHost.IdOf(g),
+                order.Items.OfType<IOrderProductItem>().Where(i => ReferenceEquals(i.Guest, g)).Sum(i => i.ResultSum), false, false)).ToList();
+            var context = new PaymentScreenUpdatedContext(StandInHost.IdOf(order), order.Payments, default, guests, null);
+            host.PaymentScreenSums = callback.Invoke((order, context, host.Operations, host.ViewManager));
         }
 
         public void ExecuteContinuousOperation(RemotableAction<IOperationService> continuousOperation) => continuousOperation.Invoke(host.Operations);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using Brarovo.Front.Api.Data.Cheques;
@@ -47,6 +48,28 @@ namespace Brarovo.Front.Api.Tests
             Host.CurrentOrder = order;
             operations.TryEditCurrentOrder(args => Assert.Same(order, args.Item1));
             Assert.Equal(4, operations.ExecuteContinuousOperation(ops => ops.GetOrders().Single().Number));
+        }
+
+        [Fact]
+        public void PaymentScreenContextCarriesOneEntryPerGuestAndRefusesNone()
+        {
+            var order = Host.AddOrder(6, (Host.AddProduct("Tea", 2m), 2m));
+            Host.CurrentOrder = order;
+            var paymentType = Guid.NewGuid();
+            OperationContexts.IPaymentScreenUpdatedContext seen = null;
+
+            PluginContext.Operations.TryEditCurrentPaymentScreen(args =>
+            {
+                seen = args.Item2;
+                return new[] { (paymentType, 4m) };
+            });
+
+            Assert.Equal(4m, seen.PaymentSplitGuestInfos.Single().ResultSum);
+            Assert.Equal(new[] { (paymentType, 4m) }, Host.PaymentScreenSums);
+
+            StandInPosHost.Entity.Set(order, nameof(order.Guests), new List<Data.Orders.IOrderGuestItem>());
+            Assert.Equal("paymentSplitGuestInfos cannot be empty.", Assert.Throws<ArgumentException>(
+                () => PluginContext.Operations.TryEditCurrentPaymentScreen(args => null)).Message);
         }
 
         [Fact]

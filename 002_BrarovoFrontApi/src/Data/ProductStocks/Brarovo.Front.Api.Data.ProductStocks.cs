@@ -1,5 +1,3 @@
-using System;
-
 namespace Brarovo.Front.Api.Data.ProductStocks
 {
     public interface IProductStocksList

@@ -1,5 +1,3 @@
-using System;
-
 namespace Brarovo.Front.Api.Data.Settings
 {
     public interface IPluginSettings

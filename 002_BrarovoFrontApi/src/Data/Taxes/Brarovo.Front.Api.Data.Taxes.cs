@@ -1,5 +1,3 @@
-using System;
-
 namespace Brarovo.Front.Api.Data.Taxes
 {
     public interface ITaxCategory
