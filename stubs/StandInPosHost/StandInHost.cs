@@ -97,11 +97,6 @@ namespace StandInPosHost
             PluginContext.Initialize(services, () => ShutdownRequests++, new RecordingLog(logLines));
         }
 
-        public void Stop()
-        {
-            PluginContext.Uninitialize();
-        }
-
         /// <summary>The id the host gave one of its entities.</summary>
         internal static Guid IdOf(object entity) => Entity.Get<Guid>(entity, "Id");
 
