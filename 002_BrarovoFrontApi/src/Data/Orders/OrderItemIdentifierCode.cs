@@ -1,6 +1,7 @@
 namespace Brarovo.Front.Api.Data.Orders
 {
   using System;
+  using System.Collections.Generic;
 
   using Attributes.JetBrains;
 
@@ -13,6 +14,7 @@ namespace Brarovo.Front.Api.Data.Orders
     private Guid id;
     private IdentifierCode code;
     private MarkingVerificationResult verificationResult;
+    private Dictionary<string, CodeVerificationResult> verificationResults;
     private IdentifierCodeFlags flags;
 
     /// <summary>
@@ -42,6 +44,16 @@ namespace Brarovo.Front.Api.Data.Orders
     {
       get { return verificationResult; }
       set { verificationResult = value; }
+    }
+
+    /// <summary>
+    /// Результат валидации.
+    /// </summary>
+    [CanBeNull]
+    public Dictionary<string, CodeVerificationResult> VerificationResults
+    {
+      get { return verificationResults; }
+      set { verificationResults = value; }
     }
 
     /// <summary>
