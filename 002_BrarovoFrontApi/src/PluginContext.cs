@@ -61,7 +61,7 @@ namespace Brarovo.Front.Api
     private Lazy<TService> CreateLazyFor<TService>()
       where TService : class
     {
-      return new Lazy<TService>(() => services.GetService<TService>(), LazyThreadSafetyMode.None);
+      return new Lazy<TService>(() => services.GetService<TService>(), LazyThreadSafetyMode.ExecutionAndPublication);
     }
 
     /// <summary>

@@ -23,7 +23,7 @@ namespace StandInPosHost
     public sealed partial class StandInHost
     {
         internal readonly List<RemotableCashRegisterFactory> CashRegisterFactories = new List<RemotableCashRegisterFactory>();
-        internal readonly List<RemotableScaleFactory> ScaleFactories = new List<RemotableScaleFactory>();
+        internal readonly List<IScaleFactory> ScaleFactories = new List<IScaleFactory>();
         internal readonly List<RemotablePaymentProcessor> PaymentSystems = new List<RemotablePaymentProcessor>();
         internal readonly List<RemotableChequeTaskProcessor> ChequeTaskProcessors = new List<RemotableChequeTaskProcessor>();
         internal readonly Dictionary<string, RemotableAction<(IViewManager, IReceiptPrinter)>> PluginsMenuButtons =

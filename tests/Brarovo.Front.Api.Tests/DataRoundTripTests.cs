@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Linq;
 using Brarovo.Front.Api.Data.Device;
+using Brarovo.Front.Api.Data.Device.Results;
 using Brarovo.Front.Api.Data.Orders;
 using Brarovo.Front.Api.UI;
 using Xunit;
@@ -120,6 +121,14 @@ namespace Brarovo.Front.Api.Tests
             Assert.Equal("footer", extensions.AfterCheque.Single().Markup.Value);
             Assert.Equal(42, extensions.PastOrderNumber);
             Assert.Null(extensions.PastOrderId);
+        }
+
+        [Fact]
+        public void DeviceOkResultCrossesAsASuccess()
+        {
+            var result = RoundTrip(new OkResult(true));
+
+            Assert.Equal((true, true), (result.Success, result.Warnings));
         }
     }
 }

@@ -33,6 +33,7 @@ namespace Brarovo.Front.Api.Tests
             Assert.Equal("Processor", before.Single().CashierName);
             Assert.Equal(new[] { "before #5", "after success=True" }, processor.Calls);
             Assert.Equal("Desk T1", factory.Last.DeviceName);
+            Assert.Equal("cheque #5, 0 prepayment(s)", factory.Last.Calls.Single());
             Assert.Equal("Anna", Host.DoXReport(register).Message);
             Assert.False(Host.IsDrawerOpened(register));
             Host.OpenDrawer(register);

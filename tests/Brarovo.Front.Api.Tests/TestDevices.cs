@@ -34,7 +34,7 @@ namespace Brarovo.Front.Api.Tests
 
         public CashRegisterResult DoCheque(ChequeTask chequeTask, IViewManager viewManager, IOperationDataContext context, IOperationService operationService)
         {
-            Calls.Add($"cheque #{chequeTask.OrderNumber}");
+            Calls.Add($"cheque #{chequeTask.OrderNumber}, {chequeTask.PrepaymentIds.Count} prepayment(s)");
             return new CashRegisterResult(chequeTask.CashPayment, null, 1, "SN", ++documents, chequeTask.Sales.Count, null, null, null, null, false) { Success = true };
         }
 

@@ -9,7 +9,7 @@ namespace Brarovo.Front.Api.RemotingHelpers
     /// <summary>
     /// Remotable IScaleFactory.
     /// </summary>
-    internal sealed class RemotableScaleFactory : RemotableDeviceFactory
+    internal sealed class RemotableScaleFactory : RemotableDeviceFactory, IScaleFactory
     {
         private readonly IScaleFactory scaleFactory;
 

@@ -19,6 +19,7 @@ namespace Brarovo.Front.Api.Data.Device.Results
         /// <param name="warnings">Показывает удалось ли выполнить дополнительные внешние операции</param>
         public OkResult(bool warnings)
         {
+            Success = true;
             Warnings = warnings;
         }
     }

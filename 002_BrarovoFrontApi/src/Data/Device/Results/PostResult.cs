@@ -64,6 +64,7 @@ namespace Brarovo.Front.Api.Data.Device.Results
         /// </summary>
         public OkResult(bool warnings)
         {
+            Success = true;
             this.warnings = warnings;
         }
     }

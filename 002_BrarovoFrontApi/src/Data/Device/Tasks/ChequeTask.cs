@@ -4,7 +4,7 @@
  * electronic-delivery contacts, taxation, settlement place and customer details. It also carries
  * prepayment ids and several format-specific flags. The constructor forwards all receipt values to
  * the base and itself sets only the cash sum, the two settlement strings and the customer details.
- * Everything else starts at its default and is filled through setters. The newer-format correction
+ * Everything else starts at its default (the prepayment ids at an empty list) and is filled through setters. The newer-format correction
  * task derives from this class and reuses this constructor unchanged.
  */
 using System;
@@ -129,7 +129,7 @@ namespace Brarovo.Front.Api.Data.Device.Tasks
     /// ID предоплат, учтенных в заказе
     /// </summary>
     /// <since>API_V9</since>
-    private List<Guid> prepaymentIds;
+    private List<Guid> prepaymentIds = new List<Guid>();
 
     /// <summary>
     /// Чек возврата позиции
