@@ -1295,9 +1295,9 @@ namespace Brarovo.Front.Api
         /// <returns>Идентификатор кнопки и интерфейс для дерегистрации.</returns>
         (Guid buttonId, IDisposable disposable) IOperationService.AddButtonToPaymentScreen([NotNull] string caption, bool isChecked, bool isEnabled, [NotNull] Action<(Data.Orders.IOrder, IOperationService, UI.IViewManager, (Guid buttonId, string caption, bool isChecked, string iconGeometry))> callback, string iconGeometry)
         {
-            var callbackWrapper = new RemotingHelpers.RemotableAction<(Data.Orders.IOrder order, IOperationService operations, UI.IViewManager viewManager, (Guid buttonId, string iconGeometry, bool isChecked, string buttonCaption))>(callback);
-            var ssStateMarkSubscription = svc.AddButtonToPaymentScreen(caption, isChecked, isEnabled, callbackWrapper, iconGeometry);
-            return (ssStateMarkSubscription.buttonId, new DisposableSubscription(ssStateMarkSubscription.disposable, callbackWrapper));
+            var callbackWrapper = new RemotingHelpers.RemotableAction<(Data.Orders.IOrder order, IOperationService operations, UI.IViewManager viewManager, (Guid buttonId, string caption, bool isChecked, string iconGeometry))>(callback);
+            var subscription = svc.AddButtonToPaymentScreen(caption, isChecked, isEnabled, callbackWrapper, iconGeometry);
+            return (subscription.buttonId, new DisposableSubscription(subscription.disposable, callbackWrapper));
         }
 
         /// <summary>
@@ -1368,7 +1368,7 @@ namespace Brarovo.Front.Api
             [NotNull] Action<(Data.Orders.IDeliveryOrder, IOperationService, UI.IViewManager, (Guid buttonId, string caption, bool isChecked, string iconGeometry))> callback,
             string iconGeometry)
         {
-            var callbackWrapper = new RemotingHelpers.RemotableAction<(Data.Orders.IDeliveryOrder order, IOperationService operations, UI.IViewManager viewManager, (Guid buttonId, string iconGeometry, bool isChecked, string buttonCaption))>(callback);
+            var callbackWrapper = new RemotingHelpers.RemotableAction<(Data.Orders.IDeliveryOrder order, IOperationService operations, UI.IViewManager viewManager, (Guid buttonId, string caption, bool isChecked, string iconGeometry))>(callback);
             var subscription = svc.AddButtonToDeliveryOrderEditScreen(caption, isChecked, isEnabled, callbackWrapper, iconGeometry);
             return (subscription.buttonId, new DisposableSubscription(subscription.disposable, callbackWrapper));
         }
