@@ -165,10 +165,7 @@ namespace Brarovo.Front.Api
     {
       get
       {
-        var context =
-          instance ?? throw new InvalidOperationException("Plugin context isn't initialized.");
-
-        return context;
+        return instance ?? throw new InvalidOperationException("Plugin context isn't initialized.");
       }
     }
   }

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using StrAttr = System.Runtime.CompilerServices.CallerArgumentExpressionAttribute;
+using System.Runtime.CompilerServices;
 
 namespace Brarovo.Front.Api
 {
@@ -11,7 +11,7 @@ namespace Brarovo.Front.Api
       int maxLength,
       bool allowNull = true,
       bool allowEmptyOrWhiteSpace = true,
-      [StrAttr(nameof(value))] string name = null)
+      [CallerArgumentExpression(nameof(value))] string name = null)
     {
       ValidateStringIsNullOrWhiteSpace(value, allowNull, allowEmptyOrWhiteSpace, name);
 
@@ -48,7 +48,7 @@ namespace Brarovo.Front.Api
       this string phone,
       bool allowNull = true,
       bool allowEmptyOrWhiteSpace = true,
-      [StrAttr(nameof(phone))] string name = null)
+      [CallerArgumentExpression(nameof(phone))] string name = null)
     {
       ValidateStringIsNullOrWhiteSpace(phone, allowNull, allowEmptyOrWhiteSpace, name);
 
@@ -76,7 +76,7 @@ namespace Brarovo.Front.Api
       this int value,
       int minValue,
       int maxValue,
-      [StrAttr(nameof(value))] string name = null)
+      [CallerArgumentExpression(nameof(value))] string name = null)
     {
       if (value < minValue || value > maxValue)
       {
@@ -89,7 +89,7 @@ namespace Brarovo.Front.Api
       this decimal value,
       decimal minValue,
       decimal maxValue,
-      [StrAttr(nameof(value))] string name = null)
+      [CallerArgumentExpression(nameof(value))] string name = null)
     {
       if (value < minValue || value > maxValue)
       {
@@ -102,7 +102,7 @@ namespace Brarovo.Front.Api
       this double value,
       double minValue,
       double maxValue,
-      [StrAttr(nameof(value))] string name = null)
+      [CallerArgumentExpression(nameof(value))] string name = null)
     {
       if (value < minValue || value > maxValue)
       {

@@ -20,7 +20,7 @@ namespace Brarovo.Front.Api.RemotingHelpers
 
     public void Dispose()
     {
-      if (0 == System.Threading.Interlocked.CompareExchange(ref disposed, IsDisposed, IsNotDisposed))
+      if (IsNotDisposed == System.Threading.Interlocked.CompareExchange(ref disposed, IsDisposed, IsNotDisposed))
       {
         Disconnect(this);
       }
