@@ -19,8 +19,8 @@ using Brarovo.Front.Api.UI;
 namespace StandInPosHost
 {
     /// <summary>
-    /// The members of the host's operation service that the jobs use, answered from the host's state; the
-    /// SDK reaches them through a <see cref="ForwardingProxy{T}"/>.
+    /// The members of the host's operation service that the example and the tests use, answered from the host's
+    /// state; the SDK reaches them through a <see cref="ForwardingProxy{T}"/>.
     /// </summary>
     internal sealed class HostOperations
     {

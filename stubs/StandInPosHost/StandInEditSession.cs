@@ -14,8 +14,9 @@ using Brarovo.Front.Api.Editors.Stubs;
 namespace StandInPosHost
 {
     /// <summary>
-    /// The members of the host's edit session that the jobs use. Each call is recorded; <see cref="Apply"/> makes
-    /// the edits on the host's orders, raises their change, and returns the entity made for each new-item stub.
+    /// The members of the host's edit session that the example and the tests use. Each call is recorded;
+    /// <see cref="Apply"/> makes the edits on the host's orders, raises their change, and returns the entity made for
+    /// each new-item stub.
     /// </summary>
     internal sealed class StandInEditSession
     {

@@ -1,4 +1,4 @@
-// Stand-in for the POS host (not the real host): it keeps its state in memory and does the host's part of each job.
+// Stand-in for the POS host (not the real host): it keeps its state in memory and plays the host's part for plugins.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +14,8 @@ namespace StandInPosHost
 {
     /// <summary>
     /// A stand-in for the point-of-sale program that loads plugins: it holds users, orders and one terminal in
-    /// memory, starts the SDK the way the POS does (<see cref="Start"/>), and plays the host's side of each job.
+    /// memory, starts the SDK the way the POS does (<see cref="Start"/>), and plays the host's side of what a plugin
+    /// does.
     /// </summary>
     public sealed partial class StandInHost
     {
